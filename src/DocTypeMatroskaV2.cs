@@ -34,8 +34,7 @@ namespace CSEBMLLib.DocTypes
         {
             // The cast works because each Id value is the element's ID itself, so elementType.Id
             // maps straight back to its member.
-            Id id = (Id) elementType.Id;
-            switch (id)
+            switch ((Id) elementType.Id)
             {
                 // Block and SimpleBlock are the only entries typed eType.Custom in Id. Adding
                 // another Custom entry without a case here makes this method throw for it.
